@@ -1,0 +1,10 @@
+using Model.ClientSection;
+
+namespace Model
+{
+    public class BasicClientUserBranchTable : BasicClientUserTable
+    {
+		public int ClientBranchId { get; set; }
+		public virtual ClientBranch ClientBranch { get; set; }
+	}
+}

@@ -1,0 +1,19 @@
+using Core.Interface;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Model.StockTransactionSection.Sales
+{
+    public class ReturnedSalesBillItem : BasicClientUserTable, IUserOperationInterface, IClientInterface
+    {
+        public int ReturnedSalesBillItemId { get; set; }
+        public int ReturnedSalesBillId { get; set; }
+        public int SalesBillItemId { get; set; }
+        public float Count { get; set; }
+        public float ItemPrice { get; set; }
+        public string? Notes { get; set; }
+
+        // Relationships
+        public virtual ReturnedSalesBill ReturnedSalesBill { get; set; } = null!;
+        public virtual SalesBillItem SalesBillItem { get; set; } = null!;
+    }
+}

@@ -1,0 +1,17 @@
+using Core.Interface;
+using Model.CustomerSection;
+
+namespace Model.StockTransactionSection.Sales
+{
+    public class SalesBillPayment : BasicClientUserTable, IUserOperationInterface, IClientInterface
+    {
+        public int SalesBillPaymentId { get; set; }
+        public int SalesBillId { get; set; }
+        public int CustomerMoneyTransactionId { get; set; }
+        public float Paid { get; set; }
+
+        // Relationship
+        public virtual SalesBill SalesBill { get; set; } = null!;
+        public virtual CustomerMoneyTransaction CustomerMoneyTransaction { get; set; } = null!;
+    }
+}
