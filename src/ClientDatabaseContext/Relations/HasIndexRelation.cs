@@ -2,19 +2,16 @@ using Microsoft.EntityFrameworkCore;
 using Model.ClientSection;
 using Model.ClientUserSection;
 using Model.CustomerSection;
-using Model.DepartmentSection;
 using Model.ExpenseSection;
 using Model.MangerSection;
 using Model.ProductSection;
 using Model.RecipeSection;
 using Model.SellerSection;
 using Model.ShipmentSection;
-using Model.StockSection;
 using Model.StockTransactionSection;
 using Model.StockTransactionSection.Invoice;
 using Model.StockTransactionSection.Sales;
 using Model.SupplierSection;
-using Model.TableSection;
 using Model.TuningSection;
 
 namespace Model

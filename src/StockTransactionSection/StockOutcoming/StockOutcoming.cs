@@ -10,6 +10,8 @@ namespace Model.StockTransactionSection
 
         public int FromClientStockId { get; set; }
 
+        public int StockDocumentClassificationId { get; set; }
+
         [Column(TypeName = "Date")]
         public DateTime ReleaseDate { get; set; }
 
@@ -18,6 +20,8 @@ namespace Model.StockTransactionSection
         // Relationship
         [ForeignKey(nameof(FromClientStockId))]
         public virtual ClientStock FromClientStock { get; set; } = null!;
+
+        public virtual StockDocumentClassification StockDocumentClassification { get; set; } = null!;
 
         // Navigation Property
         public virtual ICollection<StockOutcomingItem> StockOutcomingItem { get; set; } = new List<StockOutcomingItem>();

@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using Model.ClientSection;
-using Model.DataBaseContext;
 
 namespace Model
 {

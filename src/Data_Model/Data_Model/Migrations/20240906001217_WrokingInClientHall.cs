@@ -8,8 +8,6 @@ using Model;
 namespace Model.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(SqlContext))]
-    [Migration("20240906001217_WrokingInClientHall")]
     public partial class WrokingInClientHall : Migration
     {
         /// <inheritdoc />

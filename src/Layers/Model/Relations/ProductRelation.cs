@@ -1,14 +1,11 @@
 using Microsoft.EntityFrameworkCore;
 using Model.CustomerSection;
-using Model.FirmSection;
 using Model.ManufacturingSection;
 using Model.ProductSection;
 using Model.RecipeSection;
-using Model.ShipmentCostSection;
 using Model.StockTransactionSection;
 using Model.StockTransactionSection.Invoice;
 using Model.StockTransactionSection.Sales;
-using Model.UserSection;
 
 namespace Model
 {

@@ -1,0 +1,14 @@
+using Microsoft.EntityFrameworkCore;
+using Model.ClientSection;
+
+namespace Model
+{
+    internal static class ClientLockerRelation
+    {
+        internal static void Apply(ModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<ClientLocker>().HasMany(u => u.CustomerMoneyTransaction).WithOne(u => u.VisaLocker).OnDelete(DeleteBehavior.Restrict);
+            modelBuilder.Entity<ClientLocker>().HasMany(u => u.CustomerMoneyTransaction1).WithOne(u => u.CashLocker).OnDelete(DeleteBehavior.Restrict);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Core.Enum.Table
+{
+    public enum ClientConfigurationTypeEnum
+    {
+    }
+}

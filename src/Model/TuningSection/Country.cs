@@ -1,0 +1,9 @@
+using Core.Interface;
+
+namespace Model.TuningSection
+{
+    public class Country : BasicMangerTable, IUserOperationInterface
+    {
+        public int CountryId { get; set; }
+    }
+}

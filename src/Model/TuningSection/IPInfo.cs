@@ -1,0 +1,8 @@
+namespace Model.TuningSection
+{
+    public class IPInfo
+    {
+        public int IPInfoId { get; set; }
+        public string IP { get; set; } = null!;
+    }
+}

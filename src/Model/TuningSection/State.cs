@@ -1,0 +1,9 @@
+using Core.Interface;
+
+namespace Model.TuningSection
+{
+    public class State : BasicMangerTable, IUserOperationInterface
+    {
+        public int StateId { get; set; }
+    }
+}
