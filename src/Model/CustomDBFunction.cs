@@ -3,7 +3,7 @@ using Microsoft.EntityFrameworkCore;
 namespace Model;
 public class CustomDBFunction
 {
-    [DbFunction("FN_ShadowText", schema: "dbo")]
+    [DbFunction("FN_ShadowText")]
     public static string ReplaceAndLower(string input) {
 
         if(input == null)

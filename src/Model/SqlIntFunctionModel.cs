@@ -2,5 +2,6 @@ namespace Model
 {
     public class SqlIntFunctionModel
     {
+        public int Value { get; set; }
     }
 }

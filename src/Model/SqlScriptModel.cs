@@ -2,5 +2,6 @@ namespace Model
 {
     public class SqlScriptModel
     {
+        public string? Value { get; set; }
     }
 }

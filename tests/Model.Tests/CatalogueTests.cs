@@ -56,4 +56,26 @@ public class CatalogueTests
         context.Add(a.Stamped(new Product { Name = "coffee", BarCode = "622" }, 4));
         Assert.Throws<DbUpdateException>(() => context.SaveChanges());
     }
+
+    [Fact]
+    public void SV_ProductWithVat_lists_products_with_their_own_VAT_or_their_categorys()
+    {
+        using var db = new TestDb();
+        using var context = db.NewContext();
+        using (var view = new StreamReader(typeof(SqlContext).Assembly.GetManifestResourceStream("Model.ProductSection.SV_ProductWithVat.sql")!))
+            context.Database.ExecuteSqlRaw(view.ReadToEnd());
+        var t = new Tenant(context);
+        var drinks = t.Stamped(new ProductCategory { Name = "drinks", Vat = 14 }, 7);
+        var tea = t.ProductUnit(1, "tea");
+        var coffee = t.ProductUnit(2, "coffee");
+        (tea.Product.ProductCategory, tea.Product.Vat, coffee.Product.ProductCategory) = (drinks, 5, drinks);
+        coffee.Product.ProductUnit.Add(t.Stamped(new ProductUnit { Unit = t.Stamped(new Unit { Name = "box" }, 3), Order = 2 }, 3));
+        context.AddRange(tea, coffee, t.Stamped(new Product { Name = "water", BarCode = "622" }, 3));
+        context.SaveChanges();
+
+        Assert.Equal(
+            [("tea", "drinks", 7, 1, 5.0, null), ("coffee", "drinks", 7, 2, 14.0, null), ("water", null, null, 0, null, "622")],
+            context.SV_ProductWithVat.OrderBy(r => r.Code).AsEnumerable()
+                .Select(r => ValueTuple.Create(r.Name, r.ProductCategory, r.ProductCategoryCode, r.UnitsCount, r.Vat, r.BarCode)));
+    }
 }

@@ -22,7 +22,7 @@ public class SchemaTests
     [Fact]
     public void SqlServer_script_has_the_filtered_barcode_index_and_no_table_reached_by_two_cascade_paths()
     {
-        using var context = new SqlContext(new DbContextOptionsBuilder<SqlContext>().UseSqlServer("Server=none").Options);
+        using var context = TestDb.SqlServerContext();
         var script = context.Database.GenerateCreateScript();
 
         Assert.Contains("CREATE UNIQUE INDEX [IX_Products_BarCode_ClientId] ON [Products] ([BarCode], [ClientId]) WHERE BarCode IS NOT NULL;", script);
