@@ -5,7 +5,7 @@ SELECT p.ProductId, p.Name, p.ProductCategoryId, p.Code, p.ClientId, p.HasExpira
        c.Name AS ProductCategory,
        c.Code AS ProductCategoryCode,
        (SELECT COUNT(*) FROM ProductUnits u WHERE u.ProductId = p.ProductId) AS UnitsCount,
-       COALESCE(p.Vat, c.Vat) AS Vat,
+       CAST(COALESCE(p.Vat, c.Vat) AS float) AS Vat,
        p.BarCode
 FROM Products p
 LEFT JOIN ProductCategories c ON c.ProductCategoryId = p.ProductCategoryId
