@@ -9,7 +9,8 @@ namespace Model.RecipeSection
         public int RecipeChoiceId { get; set; }
         public string Title { get; set; } = null!;
         public string? Description { get; set; }
-        public float PriceAdjustment { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal PriceAdjustment { get; set; }
 
         // Relationship
         public virtual RecipeChoice RecipeChoice { get; set; } = null!;

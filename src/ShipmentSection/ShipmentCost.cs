@@ -1,4 +1,5 @@
 using Core.Interface;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.ShipmentSection
 {
@@ -6,6 +7,7 @@ namespace Model.ShipmentSection
     {
         public int ShipmentCostId { get; set; }
         public string Location { get; set; } = null!;
-        public float Cost { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Cost { get; set; }
     }
 }

@@ -34,7 +34,7 @@ public class MoneyTests
             }));
             var rent = t.Stamped(new ExpenseCategory { Name = "rent", ExpenseCategoryParent = t.Stamped(new ExpenseCategory { Name = "fixed" }, 1) }, 2);
             context.Add(t.Stamped(new Expense { ExpenseCategory = rent, ClientBranch = t.Branch, ClientLocker = t.Locker, ClientMoneyTransaction = t.Money(5, t.Locker, @out: 100), Money = 100 }));
-            context.Add(received);
+            context.AddRange(received, t.Money(6, safe, @in: 99999.99m), t.Money(7, safe, @in: 0.02m));
             context.SaveChanges();
         }
 
@@ -49,6 +49,7 @@ public class MoneyTests
             Assert.Equal(money[2].CustomerBankCheck, money[3].CollectionCustomerBankCheck);
             Assert.Null(money[3].CustomerBankCheck);
             Assert.Equal(100, money[4].Expense!.Money);
+            Assert.Equal(100045.01m, context.ClientMoneyTransactions.Where(m => m.ClientLocker.Name == "safe").Sum(m => m.In - m.Out));
 
             var check = context.CustomerBankChecks.Include(c => c.Customer).Include(c => c.ClientBank).Include(c => c.ClientLocker).Single();
             Assert.Equal(("customer", "bank", "safe"), (check.Customer.Name, check.ClientBank.Name, check.ClientLocker.Name));

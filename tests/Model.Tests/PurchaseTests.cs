@@ -15,7 +15,7 @@ public class PurchaseTests
         {
             var t = new Tenant(context);
             var unit = t.ProductUnit(1);
-            var invoice = t.Stamped(new PurchaseInvoice { ClientStock = t.Stock, ClientBranch = t.Branch, Supplier = t.Stamped(new Supplier()), ReleaseDate = DateTime.Today, Total = 50 });
+            var invoice = t.Stamped(new PurchaseInvoice { ClientStock = t.Stock, ClientBranch = t.Branch, Supplier = t.Stamped(new Supplier()), ReleaseDate = DateTime.Today, Total = 123456.78m });
             var item = t.Stamped(new PurchaseInvoiceItem { Product = unit.Product, ProductUnit = unit, Count = 5, ItemPrice = 10 });
             invoice.PurchaseInvoiceItem.Add(item);
             var returned = t.Stamped(new ReturnedPurchaseInvoice { PurchaseInvoice = invoice, ReleaseDate = DateTime.Today, Total = 10 });
@@ -33,14 +33,14 @@ public class PurchaseTests
                 .Include(i => i.PurchaseInvoiceItem).ThenInclude(i => i.ReturnedPurchaseInvoiceItem).ThenInclude(i => i.ReturnedPurchaseInvoice)
                 .Single();
             Assert.Equal(invoice.Supplier, context.Suppliers.Single());
-            Assert.Equal(("a", "a"), (invoice.ClientStock.Name, invoice.ClientBranch.Name));
+            Assert.Equal(("a", "a", 123456.78m), (invoice.ClientStock.Name, invoice.ClientBranch.Name, invoice.Total));
             var returnedItem = Assert.Single(Assert.Single(invoice.PurchaseInvoiceItem).ReturnedPurchaseInvoiceItem);
             Assert.Equal(invoice.PurchaseInvoiceId, returnedItem.ReturnedPurchaseInvoice.PurchaseInvoiceId);
             Assert.Single(context.SupplierCompanies);
 
             var money = context.ClientMoneyTransactions.Include(m => m.SupplierMoneyTransaction).ThenInclude(s => s!.ClientLocker).Include(m => m.SupplierBankCheck).ThenInclude(c => c!.ClientBank)
                 .OrderBy(m => m.Code).ToList();
-            Assert.Equal(("a", 30f), (money[0].SupplierMoneyTransaction!.ClientLocker.Name, money[0].Out));
+            Assert.Equal(("a", 30m), (money[0].SupplierMoneyTransaction!.ClientLocker.Name, money[0].Out));
             Assert.Null(money[0].SupplierBankCheck);
             Assert.Equal("bank", money[1].SupplierBankCheck!.ClientBank.Name);
             Assert.Null(money[1].SupplierMoneyTransaction);

@@ -18,9 +18,9 @@ public class SalesTests
             Customer = t.Stamped(new Customer { Name = "customer" }),
             Seller = t.Stamped(new Seller { Name = "seller" }),
             ReleaseDate = DateTime.Today,
-            Total = 30,
+            Total = 123456.78m,
         });
-        bill.SalesBillItem.Add(t.Stamped(new SalesBillItem { Product = product, ProductUnit = unit, Count = 3, ItemPrice = 10 }));
+        bill.SalesBillItem.Add(t.Stamped(new SalesBillItem { Product = product, ProductUnit = unit, Count = 3, ItemPrice = 41152.26m }));
         return bill;
     }
 
@@ -72,7 +72,7 @@ public class SalesTests
                 .Single();
             Assert.Equal(("customer", "seller", "a", "a"), (bill.Customer.Name, bill.Seller.Name, bill.ClientStock.Name, bill.ClientBranch.Name));
             var item = Assert.Single(bill.SalesBillItem);
-            Assert.Equal("product", item.Product.Name);
+            Assert.Equal(("product", 41152.26m, 123456.78m), (item.Product.Name, item.ItemPrice, bill.Total));
             var returned = Assert.Single(bill.ReturnedSalesBill);
             Assert.Equal(item, Assert.Single(returned.ReturnedSalesBillItem).SalesBillItem);
             Assert.Equal(10, Assert.Single(returned.RefundCustomerMoneyTransaction).ClientMoneyTransaction.Out);
@@ -80,9 +80,9 @@ public class SalesTests
 
             var money = context.ClientMoneyTransactions.Include(m => m.ClientLocker).Include(m => m.CashCustomerMoneyTransaction)
                 .Include(m => m.VisaCustomerMoneyTransaction).Include(m => m.RefundCustomerMoneyTransaction).OrderBy(m => m.Code).ToList();
-            Assert.Equal(("a", 20f), (money[0].ClientLocker.Name, money[0].CashCustomerMoneyTransaction!.PayCash));
+            Assert.Equal(("a", 20m), (money[0].ClientLocker.Name, money[0].CashCustomerMoneyTransaction!.PayCash));
             Assert.Null(money[0].VisaCustomerMoneyTransaction);
-            Assert.Equal(("visa", 10f), (money[1].ClientLocker.Name, money[1].VisaCustomerMoneyTransaction!.PayVisa));
+            Assert.Equal(("visa", 10m), (money[1].ClientLocker.Name, money[1].VisaCustomerMoneyTransaction!.PayVisa));
             Assert.Null(money[1].CashCustomerMoneyTransaction);
             Assert.Equal(10, money[2].RefundCustomerMoneyTransaction!.Money);
 

@@ -22,7 +22,7 @@ public class SectionTests
         using (var context = db.NewContext())
         {
             Assert.Equal(("seller", "a"), context.Sellers.Select(s => ValueTuple.Create(s.Name, s.Created.Name)).Single());
-            Assert.Equal(("north", 25f, "a"), context.ShipmentCosts.Select(s => ValueTuple.Create(s.Location, s.Cost, s.Client.Name)).Single());
+            Assert.Equal(("north", 25m, "a"), context.ShipmentCosts.Select(s => ValueTuple.Create(s.Location, s.Cost, s.Client.Name)).Single());
         }
     }
 

@@ -45,7 +45,7 @@ public sealed class Tenant
         return record;
     }
 
-    public ClientMoneyTransaction Money(int code, ClientLocker locker, float @in = 0, float @out = 0) =>
+    public ClientMoneyTransaction Money(int code, ClientLocker locker, decimal @in = 0, decimal @out = 0) =>
         Stamped(new ClientMoneyTransaction
         {
             TransactionTypeId = (ClientMoneyTransactionTypeEnum)1,

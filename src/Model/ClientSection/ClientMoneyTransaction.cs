@@ -14,8 +14,10 @@ namespace Model.ClientSection
         public ClientMoneyTransactionTypeEnum TransactionTypeId { get; set; }
         public int ClientLockerId { get; set; }
         public DateTime TransactionDate { get; set; }
-        public float In { get; set; }
-        public float Out { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal In { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Out { get; set; }
 
         public string? Notes { get; set; }
         public int ClientBranchId { get; set; }

@@ -12,8 +12,10 @@ public class CustomerMoneyTransaction : BasicClientUserTable, IClientInterface, 
     // Other Properties
     public int CustomerId { get; set; }
     public DateTime TransactionDate { get; set; }
-    public float PayCash { get; set; }
-    public float PayVisa { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal PayCash { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal PayVisa { get; set; }
     public string? Notes { get; set; }
     public int ClientBranchId { get; set; }
     public int? VisaLockerId { get; set; }

@@ -1,6 +1,7 @@
 using Core.Interface;
 using Model.ClientSection;
 using Model.StockTransactionSection.Sales;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.CustomerSection;
 public class RefundCustomerMoneyTransaction : BasicClientUserTable, IClientInterface, IUserOperationInterface
@@ -12,7 +13,8 @@ public class RefundCustomerMoneyTransaction : BasicClientUserTable, IClientInter
     public int CustomerId { get; set; }
     public int ReturnedSalesBillId { get; set; }
     public DateTime TransactionDate { get; set; }
-    public float Money { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal Money { get; set; }
     public string? Notes { get; set; }
     public int ClientBranchId { get; set; }
     public int ClientLockerId { get; set; }

@@ -15,7 +15,8 @@ public class Expense : BasicClientUserTable, IClientInterface, IUserOperationInt
     [Column(TypeName = "Date")]
     public DateTime ExpenseDate { get; set; }
     public string? Title { get; set; }
-    public float Money { get; set; }
+    [Column(TypeName = "decimal(18, 2)")]
+    public decimal Money { get; set; }
     public int ClientMoneyTransactionId { get; set; }
     public int ClientLockerId { get; set; }
     public int ClientBranchId { get; set; }

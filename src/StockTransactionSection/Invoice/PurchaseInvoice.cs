@@ -19,8 +19,10 @@ namespace Model.StockTransactionSection.Invoice
         [Column(TypeName = "Date")]
         public DateTime? DueDate { get; set; }
         public string? Notes { get; set; }
-        public float Total { get; set; }
-        public float Discount { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Total { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Discount { get; set; }
 
         // Relationship
         public virtual ClientStock ClientStock { get; set; } = null!;

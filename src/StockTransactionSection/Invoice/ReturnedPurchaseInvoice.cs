@@ -10,7 +10,8 @@ namespace Model.StockTransactionSection.Invoice
         [Column(TypeName = "Date")]
         public DateTime ReleaseDate { get; set; }
         public string? Notes { get; set; }
-        public float Total { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Total { get; set; }
 
         // Relationships
         public virtual PurchaseInvoice PurchaseInvoice { get; set; } = null!;

@@ -1,4 +1,5 @@
 using Core.Interface;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.StockTransactionSection.Invoice
 {
@@ -8,7 +9,8 @@ namespace Model.StockTransactionSection.Invoice
         public int ReturnedPurchaseInvoiceId { get; set; }
         public int PurchaseInvoiceItemId { get; set; }
         public float Count { get; set; }
-        public float ItemPrice { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal ItemPrice { get; set; }
         public string? Notes { get; set; }
 
         // Relationships

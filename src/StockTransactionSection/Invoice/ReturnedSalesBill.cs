@@ -11,7 +11,8 @@ namespace Model.StockTransactionSection.Sales
         [Column(TypeName = "Date")]
         public DateTime ReleaseDate { get; set; }
         public string? Notes { get; set; }
-        public float Total { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Total { get; set; }
 
         // Relationships
         public virtual SalesBill SalesBill { get; set; } = null!;

@@ -9,7 +9,8 @@ namespace Model.StockTransactionSection.Sales
         public int ReturnedSalesBillId { get; set; }
         public int SalesBillItemId { get; set; }
         public float Count { get; set; }
-        public float ItemPrice { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal ItemPrice { get; set; }
         public string? Notes { get; set; }
 
         // Relationships

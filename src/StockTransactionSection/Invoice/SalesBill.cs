@@ -21,9 +21,12 @@ namespace Model.StockTransactionSection.Sales
         [Column(TypeName = "Date")]
         public DateTime? DueDate { get; set; }
         public string? Notes { get; set; }
-        public float Total { get; set; }
-        public float Discount { get; set; }
-        public float Tax { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Total { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Discount { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Tax { get; set; }
 
         public bool IsPaid { get; set; } = false;
 

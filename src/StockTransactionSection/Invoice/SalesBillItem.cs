@@ -11,8 +11,10 @@ namespace Model.StockTransactionSection.Sales
         public int ProductId { get; set; }
         public int ProductUnitId { get; set; }
         public float Count { get; set; }
-        public float ItemPrice { get; set; }
-        public float ItemDiscount { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal ItemPrice { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal ItemDiscount { get; set; }
         public float ItemVat { get; set; }
         public string? Notes { get; set; }
 

@@ -1,5 +1,6 @@
 using Core.Interface;
 using Model.CustomerSection;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Model.StockTransactionSection.Sales
 {
@@ -8,7 +9,8 @@ namespace Model.StockTransactionSection.Sales
         public int SalesBillPaymentId { get; set; }
         public int SalesBillId { get; set; }
         public int CustomerMoneyTransactionId { get; set; }
-        public float Paid { get; set; }
+        [Column(TypeName = "decimal(18, 2)")]
+        public decimal Paid { get; set; }
 
         // Relationship
         public virtual SalesBill SalesBill { get; set; } = null!;
