@@ -10,9 +10,5 @@ namespace Model.Migrations
     /// <inheritdoc />
     public partial class RedesignDatabase : Migration
     {
-        /// <inheritdoc />
-        public RedesignDatabase()
-        {
-        }
     }
 }

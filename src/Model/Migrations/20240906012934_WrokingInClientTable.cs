@@ -14,8 +14,5 @@ namespace Model.Migrations
     [Migration("20240906012934_WrokingInClientTable")]
     public partial class WrokingInClientTable : Migration
     {
-        public WrokingInClientTable()
-        {
-        }
     }
 }
